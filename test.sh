@@ -5,10 +5,10 @@ cd "$(dirname "$0")"
 dotnet build Portable_Sat_Rotor.slnx -c Release -v q -nologo
 gcc -shared -fPIC -O2 -o stubs/ptyserial.so stubs/ptyserial.c -ldl
 runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-# A home of its own keeps the tests' settings apart from the user's.
+# A home of its own keeps the tests' settings apart from the user's. One app domain: Mono's configuration
+# files, which the program's settings read at each save, can't be read from two app domains at once.
 export HOME="$(mktemp -d)"
-
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyserial.so" mono "$runner" tests/bin/Release/net48/Tests.dll 2>&1 | tee "$HOME/out.txt"
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyserial.so" mono "$runner" tests/bin/Release/net48/Tests.dll -noappdomain 2>&1 | tee "$HOME/out.txt"
 status=${PIPESTATUS[0]}
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo "$((\1-\2-\3-\4)) passed, $((\2+\3)) failed, \4 skipped"/p' "$HOME/out.txt" | tail -1 | sh
 exit "$status"

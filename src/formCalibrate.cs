@@ -52,6 +52,7 @@ namespace Portable_Sat_Rotor
 
         private void formCalibrate_FormClosing(object sender, FormClosingEventArgs e)
         {
+            timer1.Stop();
             if (com.IsOpen)
                 com.WriteLine("C1");
             wakeupTimer.Start();

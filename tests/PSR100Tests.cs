@@ -116,9 +116,9 @@ namespace Portable_Sat_Rotor.Tests
             return typeof(PSR100).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        private void ClickMenu(params string[] path)
+        private IAsyncResult ClickMenu(params string[] path)
         {
-            form.BeginInvoke((Action)(() =>
+            return form.BeginInvoke((Action)(() =>
             {
                 ToolStripMenuItem item = (ToolStripMenuItem)form.MainMenuStrip.Items[path[0]];
                 foreach (string name in path.Skip(1))
@@ -284,6 +284,27 @@ namespace Portable_Sat_Rotor.Tests
         }
 
         [Fact]
+        public void CalibrateDialog_PutsTheRotorInCalibrationMode_ShowsItsAnswers_AndWakesItOnClose()
+        {
+            System.Windows.Forms.Timer timer2 = (System.Windows.Forms.Timer)Private("timer2");
+            ClickMenu("calibrateToolStripMenuItem");
+            formCalibrate dialog = OpenDialog<formCalibrate>();
+            Expect(fixture.Rotor2, "C2");
+            Assert.False(OnUi(() => timer2.Enabled));
+
+            OnUi(() => Control<Button>(dialog, "btnSet0").PerformClick());
+            Expect(fixture.Rotor2, "CAL0");
+            RotorSends(fixture.Rotor2, "ELvolts 1.23");
+            RotorSends(fixture.Rotor2, "Stored 0 Deg at 1.23V");
+            Assert.True(WaitFor(() => OnUi(() => Control<Label>(dialog, "lblAngleVolts").Text) == "ELvolts 1.23", 3000));
+            Assert.True(WaitFor(() => OnUi(() => Control<Label>(dialog, "lblStoredValue").Text) == "Stored 0 Deg at 1.23V", 3000));
+
+            OnUi(() => dialog.Close());
+            Expect(fixture.Rotor2, "C1", 1000);
+            Assert.True(OnUi(() => timer2.Enabled));
+        }
+
+        [Fact]
         public void AboutBox_ShowsTheProductBesideTheMainWindow()
         {
             ClickMenu("aboutToolStripMenuItem");
@@ -320,10 +341,9 @@ namespace Portable_Sat_Rotor.Tests
         public void Exit_SendsC0_ClosesThePort_AndSavesTheWindowsPlace()
         {
             OnUi(() => form.Location = new Point(250, 180));
-            ClickMenu("fileToolStripMenuItem", "exitToolStripMenuItem");
+            form.EndInvoke(ClickMenu("fileToolStripMenuItem", "exitToolStripMenuItem"));
             Expect(fixture.Rotor1, "C0");
-            Assert.True(WaitFor(() => !form.com.IsOpen, 2000));
-            Settings.Default.Reload();
+            Assert.False(form.com.IsOpen);
             Assert.Equal(250, Settings.Default["StartLocationX"]);
             Assert.Equal(180, Settings.Default["StartLocationY"]);
         }
