@@ -8,7 +8,7 @@ runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: 
 # A home of its own keeps the tests' settings apart from the user's. One app domain: Mono's configuration
 # files, which the program's settings read at each save, can't be read from two app domains at once.
 export HOME="$(mktemp -d)"
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyserial.so" mono "$runner" tests/bin/Release/net48/Tests.dll -noappdomain 2>&1 | tee "$HOME/out.txt"
-status=${PIPESTATUS[0]}
+status=0
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyserial.so" mono "$runner" tests/bin/Release/net48/Tests.dll -noappdomain 2>&1 | tee "$HOME/out.txt" || status=$?
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo "$((\1-\2-\3-\4)) passed, $((\2+\3)) failed, \4 skipped"/p' "$HOME/out.txt" | tail -1 | sh
 exit "$status"
