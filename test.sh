@@ -9,6 +9,8 @@ runner="$(dotnet nuget locals global-packages --list | sed 's/^global-packages: 
 # files, which the program's settings read at each save, can't be read from two app domains at once.
 export HOME="$(mktemp -d)"
 status=0
-xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyserial.so" mono "$runner" tests/bin/Release/net48/Tests.dll -noappdomain 2>&1 | tee "$HOME/out.txt" || status=$?
+# Into a file, not a pipe: the socat processes the tests start would hold a pipe open if the tests' process died.
+xvfb-run -a env LD_PRELOAD="$PWD/stubs/ptyserial.so" mono "$runner" tests/bin/Release/net48/Tests.dll -noappdomain >"$HOME/out.txt" 2>&1 || status=$?
+cat "$HOME/out.txt"
 sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/echo "$((\1-\2-\3-\4)) passed, $((\2+\3)) failed, \4 skipped"/p' "$HOME/out.txt" | tail -1 | sh
 exit "$status"

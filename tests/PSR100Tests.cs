@@ -186,10 +186,12 @@ namespace Portable_Sat_Rotor.Tests
         }
 
         [Fact]
-        public void RotorReadOut_ShowsEachField_DongleUnknownWithoutDV_AndZerosWithoutData()
+        public void RotorReadOut_ShowsEachField_SkipsATruncatedLine_DongleUnknownWithoutDV_AndZerosWithoutData()
         {
             RotorSends(fixture.Rotor1, "AZ123EL45FL1VN1.05WS-61DV2.0");
             Shows("123 45 1 1.05 -61 2.0\r");
+
+            RotorSends(fixture.Rotor1, "AZ12");
 
             RotorSends(fixture.Rotor1, "AZ7EL5FL0VN1.06WS-70");
             Shows("7 5 0 1.06 -70 ??");
