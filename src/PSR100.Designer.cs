@@ -25,7 +25,7 @@ namespace Portable_Sat_Rotor
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
-            this.lblTaergetAz = new System.Windows.Forms.Label();
+            this.lblTargetAz = new System.Windows.Forms.Label();
             this.lblTargetEl = new System.Windows.Forms.Label();
             this.tbTargetAz = new System.Windows.Forms.TextBox();
             this.tbTargetEl = new System.Windows.Forms.TextBox();
@@ -103,17 +103,17 @@ namespace Portable_Sat_Rotor
             this.timer1.Interval = 1;
             this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
             // 
-            // lblTaergetAz
+            // lblTargetAz
             // 
-            this.lblTaergetAz.AutoSize = true;
-            this.lblTaergetAz.Location = new System.Drawing.Point(13, 16);
-            this.lblTaergetAz.MaximumSize = new System.Drawing.Size(90, 0);
-            this.lblTaergetAz.MinimumSize = new System.Drawing.Size(90, 0);
-            this.lblTaergetAz.Name = "lblTaergetAz";
-            this.lblTaergetAz.Size = new System.Drawing.Size(90, 13);
-            this.lblTaergetAz.TabIndex = 2;
-            this.lblTaergetAz.Text = "Target Azimuth:";
-            this.lblTaergetAz.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTargetAz.AutoSize = true;
+            this.lblTargetAz.Location = new System.Drawing.Point(13, 16);
+            this.lblTargetAz.MaximumSize = new System.Drawing.Size(90, 0);
+            this.lblTargetAz.MinimumSize = new System.Drawing.Size(90, 0);
+            this.lblTargetAz.Name = "lblTargetAz";
+            this.lblTargetAz.Size = new System.Drawing.Size(90, 13);
+            this.lblTargetAz.TabIndex = 2;
+            this.lblTargetAz.Text = "Target Azimuth:";
+            this.lblTargetAz.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lblTargetEl
             // 
@@ -164,7 +164,7 @@ namespace Portable_Sat_Rotor
             // panel2
             // 
             this.panel2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel2.Controls.Add(this.lblTaergetAz);
+            this.panel2.Controls.Add(this.lblTargetAz);
             this.panel2.Controls.Add(this.lblTargetEl);
             this.panel2.Controls.Add(this.btnExecute);
             this.panel2.Controls.Add(this.tbTargetAz);
@@ -234,7 +234,7 @@ namespace Portable_Sat_Rotor
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.Timer timer1;
-        private System.Windows.Forms.Label lblTaergetAz;
+        private System.Windows.Forms.Label lblTargetAz;
         private System.Windows.Forms.Label lblTargetEl;
         private System.Windows.Forms.TextBox tbTargetAz;
         private System.Windows.Forms.TextBox tbTargetEl;
